@@ -1,4 +1,4 @@
-using GodHelper;
+using static GodHelper;
 using System.Threading.Tasks;
 
 public interface IGodHelper

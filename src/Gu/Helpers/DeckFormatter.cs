@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Gu.Helpers.Interfaces;
 using Gu.Models;
-using GodHelper;
+using static GodHelper;
 using System.Linq;
 
 namespace Gu.Helpers

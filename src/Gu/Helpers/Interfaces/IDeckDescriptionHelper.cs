@@ -1,4 +1,4 @@
-using GodHelper;
+using static GodHelper;
 using System.Collections.Generic;
 
 namespace Gu.Helpers.Interfaces

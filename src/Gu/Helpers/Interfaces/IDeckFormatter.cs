@@ -1,4 +1,4 @@
-using GodHelper;
+using static GodHelper;
 using Gu.Models;
 using System.Collections.Generic;
 using System.Threading.Tasks;
