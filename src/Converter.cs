@@ -48,7 +48,7 @@ public class Converter
                     }
                     else if (b > 0)
                     {
-                        digits[b] = 0;
+                        digits[b++] = 0;
                     }
                 }
                 numberOfDigits = b;

@@ -9,6 +9,14 @@ public class ConverterTests
     }
 
     [Fact]
+    public void KeepsZeroDigitsInsideTheQuotient()
+    {
+        Assert.Equal("1100100", new Converter(EncodingHelper.Base10, "01").Convert("100"));
+        Assert.Equal("KK", new Converter(EncodingHelper.Base10, EncodingHelper.Base52).Convert("530"));
+        Assert.Equal("404", new Converter(EncodingHelper.Base10, "01234").Convert("104"));
+    }
+
+    [Fact]
     public void DropsLeadingTAndReturnsInputForEqualAlphabets()
     {
         Assert.Equal("13", new Converter(EncodingHelper.Base10, EncodingHelper.Base10).Convert("T13"));
