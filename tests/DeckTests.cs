@@ -67,6 +67,9 @@ public class DeckTests
         Assert.Equal(new[] { "war", "light", "death", "neutral" }, sealedDeck.CardsPerGod.Select(g => g.God));
         Assert.Equal(2, sealedDeck.CardsPerGod[1].Cards.Single().Count);
         Assert.Equal(new[] { 14, 9 }, sealedDeck.CardsPerGod[3].Cards.Select(o => o.Card.CardId));
+
+        var capitalized = await deckFormatter.FormatAsync(deck, new List<string> { "War", "Light", "Death" });
+        Assert.Equal(new[] { 14, 9 }, capitalized.CardsPerGod[3].Cards.Select(o => o.Card.CardId));
         await Assert.ThrowsAsync<ArgumentOutOfRangeException>(() => deckFormatter.FormatAsync(deck, new List<string> { "war", "light" }));
     }
 }

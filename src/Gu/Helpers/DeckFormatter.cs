@@ -104,7 +104,7 @@ namespace Gu.Helpers
             carsdPerGod.Add(new GodCards
             {
                 God = "neutral",
-                Cards = deck.OrderBy(d => d.Mana).Where(o => !gods.Contains(o.God.ToLower())).GroupBy(d => d.CardId).Select(g => new CardOccurance
+                Cards = deck.OrderBy(d => d.Mana).Where(o => !gods.Any(g => g.ToLower() == o.God.ToLower())).GroupBy(d => d.CardId).Select(g => new CardOccurance
                 {
                     Count = g.Count(),
                     Card = g.First()
