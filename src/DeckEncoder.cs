@@ -21,9 +21,9 @@ public class DeckEncoder : IDeckEncoder
         if (printDeckCode) Console.Write(sb.ToString());
         foreach (var item in deck.OrderBy(c => c.Mana).ToList())
         {
-            var libId = EncodeCard(item.LibId);
-            sb.Append(libId);
-            if (printDeckCode) Console.Write(libId);
+            var cardCode = EncodeCard(item.LibId);
+            sb.Append(cardCode);
+            if (printDeckCode) Console.Write(cardCode);
         }
         return Task.FromResult(sb.ToString());
     }

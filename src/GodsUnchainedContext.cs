@@ -2,10 +2,10 @@ using Microsoft.EntityFrameworkCore;
 
 public class GodsUnchainedContext:DbContext
 {
-    private string _connectionnString = @"Data Source=.\;Initial Catalog=GodsUnchained2;Integrated Security=SSPI;Encrypt=false";
+    private string _connectionString = @"Data Source=.\;Initial Catalog=GodsUnchained2;Integrated Security=SSPI;Encrypt=false";
     public DbSet<Match> Matches { get; set; }
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
-        => optionsBuilder.UseSqlServer(_connectionnString);
+        => optionsBuilder.UseSqlServer(_connectionString);
 
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {

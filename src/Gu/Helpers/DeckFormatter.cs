@@ -69,9 +69,9 @@ namespace Gu.Helpers
         /// </summary>
         public async Task<SealedDeck> FormatAsync(List<GuCard> deck, List<string> gods)
         {
-            List<GodCards> carsdPerGod = new List<GodCards>();
+            List<GodCards> cardsPerGod = new List<GodCards>();
 
-            carsdPerGod.Add(new GodCards
+            cardsPerGod.Add(new GodCards
             {
                 God = gods[0],
                 Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == gods[0].ToString().ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
@@ -81,7 +81,7 @@ namespace Gu.Helpers
                 }).ToList()
             });
 
-            carsdPerGod.Add(new GodCards
+            cardsPerGod.Add(new GodCards
             {
                 God = gods[1],
                 Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == gods[1].ToString().ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
@@ -91,7 +91,7 @@ namespace Gu.Helpers
                 }).ToList()
             });
 
-            carsdPerGod.Add(new GodCards
+            cardsPerGod.Add(new GodCards
             {
                 God = gods[2],
                 Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == gods[2].ToString().ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
@@ -101,7 +101,7 @@ namespace Gu.Helpers
                 }).ToList()
             });
 
-            carsdPerGod.Add(new GodCards
+            cardsPerGod.Add(new GodCards
             {
                 God = "neutral",
                 Cards = deck.OrderBy(d => d.Mana).Where(o => !gods.Any(g => g.ToLower() == o.God.ToLower())).GroupBy(d => d.CardId).Select(g => new CardOccurance
@@ -113,7 +113,7 @@ namespace Gu.Helpers
 
             return new SealedDeck
             {
-                CardsPerGod = carsdPerGod
+                CardsPerGod = cardsPerGod
             };
         }
     }

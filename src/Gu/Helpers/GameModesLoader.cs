@@ -29,9 +29,9 @@ namespace Gu.Helpers
                 return gameModes;
             }
 
-            var allGameModesRequest = await _client.GetStringAsync(gameModesUrl);
+            var allGameModesResponse = await _client.GetStringAsync(gameModesUrl);
 
-            gameModes = JsonConvert.DeserializeObject<List<GuGameMode>>(allGameModesRequest);
+            gameModes = JsonConvert.DeserializeObject<List<GuGameMode>>(allGameModesResponse);
 
             return gameModes;
         }

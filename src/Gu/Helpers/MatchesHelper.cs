@@ -67,9 +67,9 @@ namespace Gu.Helpers
             // sorted.
             foreach (var task in taskList)
             {
-                var repsonse = await task;
-                var lostMatches = JsonConvert.DeserializeObject<GuMatch>(repsonse);
-                allMatches.AddRange(lostMatches.Matches);
+                var response = await task;
+                var pageMatches = JsonConvert.DeserializeObject<GuMatch>(response);
+                allMatches.AddRange(pageMatches.Matches);
             }
 
             return allMatches;

@@ -21,9 +21,9 @@ namespace Gu.Helpers
         public async Task<SealedSession> FindAsync(int userId)
         {
             string godsUnchainedBaseUri = "https://gamemode.prod.prod.godsunchained.com/user/";
-            string matchesSuffix = "/gamemode/7/session";
+            string sessionSuffix = "/gamemode/7/session";
             // The user id sits between the base path and the fixed session suffix.
-            string url = godsUnchainedBaseUri + userId.ToString() + matchesSuffix;
+            string url = godsUnchainedBaseUri + userId.ToString() + sessionSuffix;
             SealedSession sealedSession = null;
 
             try

@@ -22,8 +22,8 @@ namespace Gu.Helpers
         {
             // GetStringAsync throws HttpRequestException on a non-success status. A body of "null"
             // deserializes to null.
-            string userResposne = await client.GetStringAsync($"{findUserBaseUrl}{userId}{properties}");
-            return JsonConvert.DeserializeObject<GuUser>(userResposne);
+            string userResponse = await client.GetStringAsync($"{findUserBaseUrl}{userId}{properties}");
+            return JsonConvert.DeserializeObject<GuUser>(userResponse);
         }
     }
 }
