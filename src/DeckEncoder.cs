@@ -16,7 +16,7 @@ public class DeckEncoder : IDeckEncoder
     public Task<string> EncodeDeckAsync(GodHelper.God god, List<GuCard> deck)
     {
         System.Text.StringBuilder sb = new System.Text.StringBuilder("GU_1_");
-        sb.Append(((int)god));
+        sb.Append((int)god);
         sb.Append("_");
         if (printDeckCode) Console.Write(sb.ToString());
         foreach (var item in deck.OrderBy(c => c.Mana).ToList())

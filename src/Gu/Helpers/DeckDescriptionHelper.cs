@@ -10,8 +10,7 @@ public class DeckDescriptionHelper : IDeckDescriptionHelper
     /// </summary>
     public string GetDeckDescription(List<int> deck, GodHelper.God god)
     {
-        string deckDescription = FindClosestMatch(deckDescriptions, deck, god);
-        return deckDescription;
+        return FindClosestMatch(deckDescriptions, deck, god);
     }
 
     /// <summary>
@@ -616,7 +615,7 @@ public class DeckDescriptionHelper : IDeckDescriptionHelper
             // The count is compared against requiredList, so a style that listed the same required
             // id twice could never match. A style with no required cards has an empty requiredList
             // and always passes this check.
-            if (common.ToList().Count != requiredList.Count)
+            if (common.Count != requiredList.Count)
                 continue;
 
             // The distance is taken over ordered sequences, so card order matters. A deck holding

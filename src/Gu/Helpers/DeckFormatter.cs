@@ -32,7 +32,7 @@ namespace Gu.Helpers
                 cards.Add(new GodCards
                 {
                     God = singleGod,
-                    Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == singleGod.ToString().ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
+                    Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == singleGod.ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
                     {
                         Count = g.Count(),
                         Card = g.First()
@@ -74,7 +74,7 @@ namespace Gu.Helpers
             cardsPerGod.Add(new GodCards
             {
                 God = gods[0],
-                Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == gods[0].ToString().ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
+                Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == gods[0].ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
                 {
                     Count = g.Count(),
                     Card = g.First()
@@ -84,7 +84,7 @@ namespace Gu.Helpers
             cardsPerGod.Add(new GodCards
             {
                 God = gods[1],
-                Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == gods[1].ToString().ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
+                Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == gods[1].ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
                 {
                     Count = g.Count(),
                     Card = g.First()
@@ -94,7 +94,7 @@ namespace Gu.Helpers
             cardsPerGod.Add(new GodCards
             {
                 God = gods[2],
-                Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == gods[2].ToString().ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
+                Cards = deck.OrderBy(d => d.Mana).Where(o => o.God.ToLower() == gods[2].ToLower()).GroupBy(d => d.CardId).Select(g => new CardOccurance
                 {
                     Count = g.Count(),
                     Card = g.First()

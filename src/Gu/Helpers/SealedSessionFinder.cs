@@ -23,7 +23,7 @@ namespace Gu.Helpers
             string godsUnchainedBaseUri = "https://gamemode.prod.prod.godsunchained.com/user/";
             string sessionSuffix = "/gamemode/7/session";
             // The user id sits between the base path and the fixed session suffix.
-            string url = godsUnchainedBaseUri + userId.ToString() + sessionSuffix;
+            string url = godsUnchainedBaseUri + userId + sessionSuffix;
             SealedSession sealedSession = null;
 
             try
